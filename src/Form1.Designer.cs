@@ -600,7 +600,7 @@ namespace DalteNex
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1008, 561);
             this.Controls.Add(this.btn_fullscreen);
             this.Controls.Add(this.lblSubtitle);

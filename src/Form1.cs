@@ -1185,6 +1185,7 @@ namespace DalteNex
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AboutRenvatoSubtitleMaker aboutbox = new AboutRenvatoSubtitleMaker();
+            aboutbox.ShowDialog();
         }
 
         private void dataGridView2_DragEnter(object sender, DragEventArgs e)
