@@ -604,6 +604,7 @@ namespace DalteNex
                 {
                     if (table.Rows.Count > 0)
                     {
+                        dataGridView1.Rows[0].Selected = true; // Mono's grid does not select the first row by itself
                         txtStart.Text = table.Rows[0][1].ToString();
                         txtEnd.Text = table.Rows[0][2].ToString();
                         txtSubtitle.Text = table.Rows[0][3].ToString();
@@ -637,6 +638,17 @@ namespace DalteNex
         private void dataGridView1_SelectionChanged(object sender, EventArgs e)
         {
             int i;
+            // Mono keeps the old row selected beside the new one though MultiSelect is off,
+            // and raises SelectionChanged with no cell selected while it moves the current cell
+            i = dataGridView1.SelectedCells.Count > 0 ? dataGridView1.SelectedCells[0].RowIndex : -1;
+            int last = i == -1 ? -1 : dataGridView1.SelectedCells[dataGridView1.SelectedCells.Count - 1].RowIndex;
+            if (i != last)
+            {
+                dataGridView1.CurrentCell = dataGridView1.Rows[i == dataGridView1.CurrentCell.RowIndex ? last : i].Cells[0];
+                return;
+            }
+            if (i == -1 && dataGridView1.CurrentCell != null)
+                return;
             if (table.Rows.Count > 0)
             {
                 try

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -114,6 +115,34 @@ namespace DalteNex.Tests
                 Application.DoEvents();
                 Thread.Sleep(5);
             } while (DateTime.Now < until);
+        }
+
+        // Starts the window as Program does, with a video chosen in its first dialog.
+        public static Form1 Start()
+        {
+            Answer(ChooseFile(TempFile("video.mp4", "")));
+            var form = new Form1();
+            form.Show();
+            Pump();
+            return form;
+        }
+
+        public static string TempFile(string name, string text)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "renvato-tests", name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        public const string FourRows = "1\n00:00:01,000 --> 00:00:02,000\nFirst\n\n2\n00:00:03,000 --> 00:00:04,000\nSecond row\nof two lines\n\n"
+            + "3\n00:00:05,000 --> 00:00:06,000\nThird\n\n4\n00:00:07,000 --> 00:00:08,000\nFourth\n";
+
+        // The rows of Form1's table, as "start end text" with the text's lines joined by '|'.
+        public static string[] Rows(Form1 form)
+        {
+            return Get<System.Data.DataTable>(form, "table").Rows.Cast<System.Data.DataRow>()
+                .Select(r => r[0] + " " + r[1] + " " + r[2] + " " + r[3].ToString().Replace(Environment.NewLine, "|")).ToArray();
         }
 
         public static T Get<T>(object owner, string field)
