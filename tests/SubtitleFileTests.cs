@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -5,6 +8,17 @@ namespace DalteNex.Tests
 {
     public class SubtitleFileTests
     {
+        static readonly string[] FourRows = {
+            "1 00:00:01,000 00:00:02,000 First",
+            "2 00:00:03,000 00:00:04,000 Second row|of two lines",
+            "3 00:00:05,000 00:00:06,000 Third",
+            "4 00:00:07,000 00:00:08,000 Fourth" };
+
+        static DragEventArgs Drop(string path)
+        {
+            return new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+        }
+
         [Fact]
         public void OpenSubtitleFillsTheGridAndSelectsTheFirstRow()
         {
@@ -13,18 +27,148 @@ namespace DalteNex.Tests
                 var form = Ui.Start();
                 Ui.Answer(Ui.ChooseFile(Ui.TempFile("four.srt", Ui.FourRows)));
                 Ui.Get<ToolStripMenuItem>(form, "openSubtitleToolStripMenuItem").PerformClick();
-                Ui.Pump();
 
-                Assert.Equal(new[] {
-                    "1 00:00:01,000 00:00:02,000 First",
-                    "2 00:00:03,000 00:00:04,000 Second row|of two lines",
-                    "3 00:00:05,000 00:00:06,000 Third",
-                    "4 00:00:07,000 00:00:08,000 Fourth" }, Ui.Rows(form));
-                var grid = Ui.Get<DataGridView>(form, "dataGridView1");
-                Assert.Equal(0, grid.CurrentCell.RowIndex);
+                Assert.Equal(FourRows, Ui.Rows(form));
+                Assert.Equal(0, Ui.Get<DataGridView>(form, "dataGridView1").CurrentCell.RowIndex);
                 Assert.Equal("00:00:01,000", Ui.Get<TextBox>(form, "txtStart").Text);
                 Assert.Equal("00:00:02,000", Ui.Get<TextBox>(form, "txtEnd").Text);
                 Assert.Equal("First", Ui.Get<TextBox>(form, "txtSubtitle").Text);
+            });
+        }
+
+        [Fact]
+        public void DroppingOnTheSubtitleGridOpensAnSrtOnly()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.Start();
+                var grid = Ui.Get<DataGridView>(form, "dataGridView1");
+                Ui.Call(form, "dataGridView1_DragDrop", grid, Drop(Ui.TempFile("dropped.srt", Ui.FourRows)));
+                Assert.Equal(FourRows, Ui.Rows(form));
+
+                Ui.Answer(Ui.Press("OK"));
+                Ui.Call(form, "dataGridView1_DragDrop", grid, Drop(Ui.TempFile("lines.txt", "a")));
+                Assert.Equal("Not a srt file", Ui.Messages.Last());
+                Assert.Equal(FourRows, Ui.Rows(form));
+            });
+        }
+
+        [Fact]
+        public void SaveWritesSrtUnderTheVideosNameAndReadsBackTheSame()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.Start();
+                Ui.Answer(Ui.ChooseFile(Ui.TempFile("four.srt", Ui.FourRows)));
+                Ui.Get<ToolStripMenuItem>(form, "openSubtitleToolStripMenuItem").PerformClick();
+
+                string offered = null, saved = Path.Combine(Path.GetTempPath(), "renvato-tests", Guid.NewGuid() + ".srt");
+                Ui.Answer(Ui.Press("OK"));
+                Ui.Answer(dialog =>
+                {
+                    offered = Ui.Get<SaveFileDialog>(form, "saveSubtitleDialog").FileName;
+                    Ui.ChooseFile(saved)(dialog);
+                });
+                Ui.Get<ToolStripMenuItem>(form, "saveSubtileToolStripMenuItem").PerformClick();
+
+                Assert.Equal("NO Error Found.", Ui.Messages[2]);
+                Assert.Equal(Path.Combine(Path.GetTempPath(), "renvato-tests", "video"), offered);
+                Assert.Equal(Ui.FourRows.Replace("\n", Environment.NewLine) + Environment.NewLine, File.ReadAllText(saved));
+
+                Ui.Answer(Ui.ChooseFile(saved));
+                Ui.Get<ToolStripMenuItem>(form, "openSubtitleToolStripMenuItem").PerformClick();
+                Assert.Equal(FourRows, Ui.Rows(form));
+            });
+        }
+
+        [Fact]
+        public void NewSubtitleEmptiesOnYesOnlyAndThenThereIsNothingToSave()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.Start();
+                Ui.Call(form, "opensubtitle", Ui.TempFile("four.srt", Ui.FourRows));
+                var newSubtitle = Ui.Get<ToolStripMenuItem>(form, "newSubtitleToolStripMenuItem");
+
+                Ui.Answer(Ui.Press("No"));
+                newSubtitle.PerformClick();
+                Assert.Equal(FourRows, Ui.Rows(form));
+
+                Ui.Answer(Ui.Press("Yes"));
+                newSubtitle.PerformClick();
+                Assert.Empty(Ui.Rows(form));
+                foreach (string box in new[] { "txtStart", "txtEnd", "txtSubtitle" })
+                    Assert.Equal("", Ui.Get<TextBox>(form, box).Text);
+                Assert.Equal("", Ui.Get<Label>(form, "lblSubtitle").Text);
+
+                Ui.Answer(Ui.Press("OK"));
+                Ui.Get<ToolStripMenuItem>(form, "saveSubtileToolStripMenuItem").PerformClick();
+                Assert.Equal("Nothing to save", Ui.Messages.Last());
+            });
+        }
+
+        [Fact]
+        public void ImportTextFillsTheTextGridWithTrimmedLinesAndDropTakesTxtOnly()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.Start();
+                var texts = Ui.Get<System.Data.DataTable>(form, "tabletxt");
+                Ui.Answer(Ui.ChooseFile(Ui.TempFile("lines.txt", "  one  \n\n two\n   \nthree\n")));
+                Ui.Get<ToolStripMenuItem>(form, "textFileToolStripMenuItem").PerformClick();
+                Assert.Equal(new[] { "one", "two", "three" }, Ui.Column(texts, 0));
+
+                var grid = Ui.Get<DataGridView>(form, "dataGridView2");
+                Ui.Call(form, "dataGridView2_DragDrop", grid, Drop(Ui.TempFile("other.txt", "four\nfive")));
+                Assert.Equal(new[] { "four", "five" }, Ui.Column(texts, 0));
+
+                Ui.Answer(Ui.Press("OK"));
+                Ui.Call(form, "dataGridView2_DragDrop", grid, Drop(Ui.TempFile("four.srt", Ui.FourRows)));
+                Assert.Equal("Not a TEXT file", Ui.Messages.Last());
+            });
+        }
+
+        [Fact]
+        public void EditingTheBoxesChangesTheSelectedRow()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.Start();
+                Ui.Call(form, "opensubtitle", Ui.TempFile("four.srt", Ui.FourRows));
+                Ui.Call(form, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(0, 1));
+                Ui.Get<TextBox>(form, "txtStart").Text = "00:00:03,100";
+                Ui.Get<TextBox>(form, "txtEnd").Text = "00:00:04,200";
+                Ui.Get<TextBox>(form, "txtSubtitle").Text = "Changed ";
+                Assert.Equal("2 00:00:03,100 00:00:04,200 Changed", Ui.Rows(form)[1]);
+                Assert.Equal(FourRows[2], Ui.Rows(form)[2]);
+            });
+        }
+
+        [Theory]
+        [InlineData("00:00:05,000", "00:00:05,000", "Start time is same as End Time in row3")]
+        [InlineData("00:00:05,000", "00:00:04,500", "Start time is greater than End Time in row3")]
+        [InlineData("00:00:03,500", "00:00:06,000", "Start time in row 3is Lesser than End Time in row 2")]
+        [InlineData("00:00:05,000", "00:00:05,050", "Difference between Start time and End Time is less in row 3")]
+        [InlineData("00:00:05,000", "00:00:5x,000", "Error in Format in row 3")]
+        public void CheckForErrorNamesTheFaultyRowAndSelectsIt(string start, string end, string message)
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.Start();
+                Ui.Call(form, "opensubtitle", Ui.TempFile("four.srt", Ui.FourRows));
+                var check = Ui.Get<ToolStripMenuItem>(form, "checkForErrorToolStripMenuItem");
+                Ui.Answer(Ui.Press("OK"));
+                check.PerformClick();
+                Assert.Equal("NO Error Found.", Ui.Messages.Last());
+
+                Ui.Call(form, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(0, 2));
+                Ui.Get<TextBox>(form, "txtStart").Text = start;
+                Ui.Get<TextBox>(form, "txtEnd").Text = end;
+                Ui.Call(form, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+                Ui.Answer(Ui.Press("OK"));
+                check.PerformClick();
+                Assert.Equal(message, Ui.Messages.Last());
+                Assert.Equal(2, Ui.Get<DataGridView>(form, "dataGridView1").CurrentCell.RowIndex);
             });
         }
     }

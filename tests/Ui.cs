@@ -145,6 +145,11 @@ namespace DalteNex.Tests
                 .Select(r => r[0] + " " + r[1] + " " + r[2] + " " + r[3].ToString().Replace(Environment.NewLine, "|")).ToArray();
         }
 
+        public static string[] Column(System.Data.DataTable table, int column)
+        {
+            return table.Rows.Cast<System.Data.DataRow>().Select(r => r[column].ToString()).ToArray();
+        }
+
         public static T Get<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
