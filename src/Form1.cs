@@ -159,17 +159,17 @@ namespace DalteNex
                 if (table.Rows[table.Rows.Count - 1][1].ToString() == table.Rows[table.Rows.Count - 1][2].ToString()
                     || (alsoChangeEnd && alsoChangeStart))
                 {
-                    table.Rows[table.Rows.Count - 1][2] = t.ToString().Replace('.', ',').Substring(0, 12);
+                    table.Rows[table.Rows.Count - 1][2] = t.ToString(@"hh\:mm\:ss\,fff");
                 }
-                if (t.ToString().Replace('.', ',').Substring(0, 12) == table.Rows[table.Rows.Count - 1][2].ToString())
+                if (t.ToString(@"hh\:mm\:ss\,fff") == table.Rows[table.Rows.Count - 1][2].ToString())
                 {
                     TimeSpan ts = new TimeSpan(0, 0, 0, 0, 10);
                     t = t.Add(ts);
                 }
             }
 
-            dr[1] = t.ToString().Replace('.', ',').Substring(0, 12);
-            dr[2] = t.ToString().Replace('.', ',').Substring(0, 12);
+            dr[1] = t.ToString(@"hh\:mm\:ss\,fff");
+            dr[2] = t.ToString(@"hh\:mm\:ss\,fff");
             dr[3] = getClipboardText();
 
             table.Rows.Add(dr);
@@ -204,16 +204,16 @@ namespace DalteNex
                 if (table.Rows[table.Rows.Count - 1][1].ToString() == table.Rows[table.Rows.Count - 1][2].ToString()
                     || (alsoChangeEnd && alsoChangeStart))
                 {
-                    table.Rows[table.Rows.Count - 1][2] = t.ToString().Replace('.', ',').Substring(0, 12);
+                    table.Rows[table.Rows.Count - 1][2] = t.ToString(@"hh\:mm\:ss\,fff");
                 }
-                if (t.ToString().Replace('.', ',').Substring(0, 12) == table.Rows[table.Rows.Count - 1][2].ToString())
+                if (t.ToString(@"hh\:mm\:ss\,fff") == table.Rows[table.Rows.Count - 1][2].ToString())
                 {
                     TimeSpan ts1 = new TimeSpan(0, 0, 0, 0, 10);
                     t = t.Add(ts1);
                 }
             }
-            dr[1] = t.ToString().Replace('.', ',').Substring(0, 12);
-            dr[2] = t.ToString().Replace('.', ',').Substring(0, 12);
+            dr[1] = t.ToString(@"hh\:mm\:ss\,fff");
+            dr[2] = t.ToString(@"hh\:mm\:ss\,fff");
             dr[3] = Text;
             table.Rows.Add(dr);
             dataGridView1.Rows[table.Rows.Count - 1].Selected = true;
@@ -320,8 +320,8 @@ namespace DalteNex
 
             if (ts2 > ts1)
             {
-                txtStart.Text = ts2.ToString().Replace('.', ',').Substring(0, 12);
-                dataGridView1.SelectedCells[1].Value = ts2.ToString().Replace('.', ',').Substring(0, 12);
+                txtStart.Text = ts2.ToString(@"hh\:mm\:ss\,fff");
+                dataGridView1.SelectedCells[1].Value = ts2.ToString(@"hh\:mm\:ss\,fff");
             }
             if (dataGridView1.SelectedCells[0].RowIndex > 0)
             {
@@ -332,7 +332,7 @@ namespace DalteNex
                     ts = ts2;
                     ts1 = new TimeSpan(0, 0, 0, 0, 10);
                     ts = ts.Subtract(ts1);
-                    dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex - 1].Cells[2].Value = ts.ToString().Replace('.', ',').Substring(0, 12);
+                    dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex - 1].Cells[2].Value = ts.ToString(@"hh\:mm\:ss\,fff");
                 }
             }
         }
@@ -344,14 +344,14 @@ namespace DalteNex
 
             ts2 = ts2.Add(ts1s);
 
-            txtStart.Text = ts2.ToString().Replace('.', ',').Substring(0, 12);
-            dataGridView1.SelectedCells[1].Value = ts2.ToString().Replace('.', ',').Substring(0, 12);
+            txtStart.Text = ts2.ToString(@"hh\:mm\:ss\,fff");
+            dataGridView1.SelectedCells[1].Value = ts2.ToString(@"hh\:mm\:ss\,fff");
 
             ts1 = converttotimespan(dataGridView1.SelectedCells[2].Value.ToString());
             if (ts1 <= ts2)
             {
-                dataGridView1.SelectedCells[2].Value = ts2.ToString().Replace('.', ',').Substring(0, 12);
-                txtEnd.Text = ts2.ToString().Replace('.', ',').Substring(0, 12);
+                dataGridView1.SelectedCells[2].Value = ts2.ToString(@"hh\:mm\:ss\,fff");
+                txtEnd.Text = ts2.ToString(@"hh\:mm\:ss\,fff");
             }
         }
 
@@ -364,14 +364,14 @@ namespace DalteNex
 
             if (ts2 > ts1)
             {
-                txtEnd.Text = ts2.ToString().Replace('.', ',').Substring(0, 12);
-                dataGridView1.SelectedCells[2].Value = ts2.ToString().Replace('.', ',').Substring(0, 12);
+                txtEnd.Text = ts2.ToString(@"hh\:mm\:ss\,fff");
+                dataGridView1.SelectedCells[2].Value = ts2.ToString(@"hh\:mm\:ss\,fff");
             }
             ts = converttotimespan(dataGridView1.SelectedCells[1].Value.ToString());
             if (ts > ts2)
             {
-                dataGridView1.SelectedCells[1].Value = ts2.ToString().Replace('.', ',').Substring(0, 12);
-                txtStart.Text = ts2.ToString().Replace('.', ',').Substring(0, 12);
+                dataGridView1.SelectedCells[1].Value = ts2.ToString(@"hh\:mm\:ss\,fff");
+                txtStart.Text = ts2.ToString(@"hh\:mm\:ss\,fff");
             }
         }
 
@@ -382,8 +382,8 @@ namespace DalteNex
 
             ts2 = ts2.Add(ts1s);
 
-            txtEnd.Text = ts2.ToString().Replace('.', ',').Substring(0, 12);
-            dataGridView1.SelectedCells[2].Value = ts2.ToString().Replace('.', ',').Substring(0, 12);
+            txtEnd.Text = ts2.ToString(@"hh\:mm\:ss\,fff");
+            dataGridView1.SelectedCells[2].Value = ts2.ToString(@"hh\:mm\:ss\,fff");
 
             if (dataGridView1.SelectedCells[0].RowIndex < table.Rows.Count - 1)
             {
@@ -392,14 +392,14 @@ namespace DalteNex
                 {
                     ts1 = new TimeSpan(0, 0, 0, 0, 10);
                     ts = ts2.Add(ts1);
-                    dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex + 1].Cells[1].Value = ts.ToString().Replace('.', ',').Substring(0, 12);
+                    dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex + 1].Cells[1].Value = ts.ToString(@"hh\:mm\:ss\,fff");
                 }
             }
         }
 
         private void btneditStart_Click(object sender, EventArgs e)
         {
-            txtStart.Text = getcurrenttime().ToString().Replace('.', ',').Substring(0, 12);
+            txtStart.Text = getcurrenttime().ToString(@"hh\:mm\:ss\,fff");
             if (table.Rows[dataGridView1.SelectedCells[0].RowIndex][1].ToString().CompareTo(table.Rows[dataGridView1.SelectedCells[0].RowIndex][2]) > 0)
                 txtEnd.Text = table.Rows[dataGridView1.SelectedCells[0].RowIndex][1].ToString();
         }
@@ -884,7 +884,7 @@ namespace DalteNex
         }
         private void btnEditEnd_Click(object sender, EventArgs e)
         {
-            txtEnd.Text = getcurrenttime().ToString().Replace('.', ',').Substring(0, 12);
+            txtEnd.Text = getcurrenttime().ToString(@"hh\:mm\:ss\,fff");
             if (table.Rows[dataGridView1.SelectedCells[0].RowIndex][1].ToString().CompareTo(table.Rows[dataGridView1.SelectedCells[0].RowIndex][2]) > 0)
                 table.Rows[dataGridView1.SelectedCells[0].RowIndex][1] = table.Rows[dataGridView1.SelectedCells[0].RowIndex][2];
         }
@@ -918,10 +918,10 @@ namespace DalteNex
                     {
                         TimeSpan ts1 = converttotimespan(table.Rows[i][1].ToString()).Add(ts);
                         TimeSpan ts2 = converttotimespan(table.Rows[i][2].ToString()).Add(ts);
-                        if (ts1.ToString().Substring(0, 12).CompareTo("00:00:00.010") > 0)
+                        if (ts1 > new TimeSpan(0, 0, 0, 0, 10))
                         {
-                            table.Rows[i][1] = ts1.ToString().Replace('.', ',').Substring(0, 12);
-                            table.Rows[i][2] = ts2.ToString().Replace('.', ',').Substring(0, 12);
+                            table.Rows[i][1] = ts1.ToString(@"hh\:mm\:ss\,fff");
+                            table.Rows[i][2] = ts2.ToString(@"hh\:mm\:ss\,fff");
                         }
                         else
                             MessageBox.Show("Negetive time in " + (i + 1) + "row");
@@ -1342,10 +1342,10 @@ namespace DalteNex
                         String newstart, newend;
                         TimeSpan newtime = converttotimespan(temp.Rows[j][1].ToString());
                         newtime = newtime.Add(diff);
-                        newstart = newtime.ToString().Replace('.', ',').Substring(0, 12);
+                        newstart = newtime.ToString(@"hh\:mm\:ss\,fff");
                         newtime = converttotimespan(temp.Rows[j][2].ToString());
                         newtime = newtime.Add(diff);
-                        newend = newtime.ToString().Replace('.', ',').Substring(0, 12);
+                        newend = newtime.ToString(@"hh\:mm\:ss\,fff");
                         DataRow drn = table.NewRow();
                         drn[0] = j + i + 2;
                         drn[1] = newstart;
