@@ -250,7 +250,7 @@ namespace DalteNex
             int ms;
             try
             {
-                ms = Convert.ToInt32(d.ToString().Substring(d.ToString().LastIndexOf('.') + 1, 3));
+                ms = Convert.ToInt32(d.ToString("0.0000000").Substring(d.ToString("0.0000000").LastIndexOf('.') + 1, 3));
             }
             catch (ArgumentOutOfRangeException)
             {
