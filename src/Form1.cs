@@ -488,7 +488,8 @@ namespace DalteNex
 
                     lblSubtitle.Text = string.Empty;
                     dataGridView2.Rows[0].Selected = true;
-                    dataGridView2.CurrentCell = dataGridView2.SelectedCells[0];
+                    if (dataGridView2.NewRowIndex != 0) // Mono adds an empty line to the table when the current cell enters the new row
+                        dataGridView2.CurrentCell = dataGridView2.SelectedCells[0];
                 }
                 else
                 {
@@ -508,7 +509,10 @@ namespace DalteNex
                         }
                         AddRow(str.Trim());
                         dataGridView2.Rows[dataGridView2.SelectedCells[0].RowIndex + val].Selected = true;
-                        dataGridView2.CurrentCell = dataGridView2.SelectedCells[0];
+                        // Mono lists the selected cells by row, the old row first, and adds an empty line
+                        // to the table when the current cell enters the new row
+                        if (dataGridView2.CurrentCell.RowIndex + val != dataGridView2.NewRowIndex)
+                            dataGridView2.CurrentCell = dataGridView2.Rows[dataGridView2.CurrentCell.RowIndex + val].Cells[0];
                     }
                 }
             }
@@ -1101,7 +1105,7 @@ namespace DalteNex
 
         private void btn_fullscreen_Click(object sender, EventArgs e)
         {
-            if (WindowState != FormWindowState.Maximized || IsFullScreen == false)
+            if (IsFullScreen == false) // Mono keeps WindowState Normal where no window manager maximizes
             {
                 // Maximize form
                 IsFullScreen = true;
@@ -1237,6 +1241,7 @@ namespace DalteNex
                 MessageBox.Show("The file could not be read:");
                 return;
             }
+            dataGridView2.DataSource = null; // Mono's grid miscounts the rows added to an empty bound table
             using (str)
             {
                 String line = new string("".ToCharArray());
@@ -1260,6 +1265,7 @@ namespace DalteNex
                 {
                 }
             }
+            dataGridView2.DataSource = tabletxt;
         }
         
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -19,10 +20,28 @@ namespace DalteNex.Tests
         static Form answering;
         public static List<string> Messages;
 
+        // One UI thread for every test, as the program has one: what the player posts goes to its message loop.
+        static readonly BlockingCollection<Action> work = StartUiThread();
+
+        static BlockingCollection<Action> StartUiThread()
+        {
+            var queue = new BlockingCollection<Action>();
+            var thread = new Thread(() =>
+            {
+                foreach (Action action in queue.GetConsumingEnumerable())
+                    action();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            return queue;
+        }
+
         public static void Run(Action body)
         {
             Exception error = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            work.Add(() =>
             {
                 answers = new Queue<Action<Form>>();
                 Messages = new List<string>();
@@ -32,16 +51,16 @@ namespace DalteNex.Tests
                 try
                 {
                     body();
+                    Pump();
                     Assert.True(answers.Count == 0, answers.Count + " dialog(s) never opened");
                 }
                 catch (Exception e) { error = e; }
                 watcher.Dispose();
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     f.Dispose();
+                done.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            done.Wait();
             if (error != null)
                 throw new Exception(error.Message, error);
         }
