@@ -642,8 +642,8 @@ namespace DalteNex
         private void dataGridView1_SelectionChanged(object sender, EventArgs e)
         {
             int i;
-            // Mono keeps the old row selected beside the new one though MultiSelect is off,
-            // and raises SelectionChanged with no cell selected while it moves the current cell
+            // Mono keeps the old row selected beside the new one though MultiSelect is off, and raises
+            // SelectionChanged with no cell selected while it moves the current cell, and before a row is removed
             i = dataGridView1.SelectedCells.Count > 0 ? dataGridView1.SelectedCells[0].RowIndex : -1;
             int last = i == -1 ? -1 : dataGridView1.SelectedCells[dataGridView1.SelectedCells.Count - 1].RowIndex;
             if (i != last)
@@ -651,7 +651,7 @@ namespace DalteNex
                 dataGridView1.CurrentCell = dataGridView1.Rows[i == dataGridView1.CurrentCell.RowIndex ? last : i].Cells[0];
                 return;
             }
-            if (i == -1 && dataGridView1.CurrentCell != null)
+            if ((i == -1 && dataGridView1.CurrentCell != null) || dataGridView1.Rows.Count != table.DefaultView.Count)
                 return;
             if (table.Rows.Count > 0)
             {

@@ -105,8 +105,11 @@ namespace AxWMPLib
             SetState(WMPLib.WMPPlayState.wmppsPlaying);
         }
 
+        // as in Windows Media Player, pause does nothing unless the file plays
         public void pause()
         {
+            if (state != WMPLib.WMPPlayState.wmppsPlaying)
+                return;
             position = currentPosition;
             clock.Reset();
             SetState(WMPLib.WMPPlayState.wmppsPaused);

@@ -62,6 +62,7 @@ namespace DalteNex.Tests
             Ui.Run(() =>
             {
                 var form = StartWithFourRows();
+                Ui.Call(form, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(0, 3));
                 Ui.Answer(Ui.Fill("numericUpDown_from", 2, "numericUpDown_to", 3));
                 Click(form, "mergeRowsToolStripMenuItem");
                 Assert.Equal(new[] {
