@@ -159,7 +159,7 @@ namespace AxWMPLib
         {
             base.OnPaint(e);
             string text = Path.GetFileName(url) + Environment.NewLine + state + Environment.NewLine
-                + TimeSpan.FromSeconds(currentPosition).ToString(@"hh\:mm\:ss\.fff");
+                + TimeSpan.FromTicks((long)(currentPosition * TimeSpan.TicksPerSecond)).ToString(@"hh\:mm\:ss\.fff");
             using (Brush brush = new SolidBrush(ForeColor))
                 e.Graphics.DrawString(text, Font, brush, 8, 8);
         }
