@@ -117,7 +117,7 @@ namespace DalteNex.Tests
                 Ui.Pump();
                 Assert.False(Ui.Get<Panel>(form, "panel_controls").Visible);
                 Assert.False(Ui.Get<Panel>(form, "panel_text").Visible);
-                Assert.Equal(form.Width - 24, player.Width);
+                Assert.Equal(Ui.Get<Panel>(form, "panel_main").Width, player.Width);
                 Assert.Equal(20f, label.Font.Size);
                 Assert.Equal(player.Height * 8 / 10, label.Top);
 
