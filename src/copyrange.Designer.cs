@@ -146,7 +146,7 @@ namespace DalteNex
         private System.Windows.Forms.Label lblTo;
         private System.Windows.Forms.NumericUpDown numericUpDown_from;
         private System.Windows.Forms.NumericUpDown numericUpDown_to;
-        private System.Windows.Forms.Button btnOK;
-        private System.Windows.Forms.Button btnCancel;
+        protected System.Windows.Forms.Button btnOK;
+        protected System.Windows.Forms.Button btnCancel;
     }
 }

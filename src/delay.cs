@@ -1,8 +1,7 @@
-using System.Windows.Forms;
-
 namespace DalteNex
 {
-    public partial class delay : Form
+    // Delay asks for the From and To rows as Copy Rows does, with All rows and the delay beside them.
+    public partial class delay : copyrange
     {
         public delay()
         {
@@ -12,16 +11,6 @@ namespace DalteNex
         public bool All
         {
             get { return checkBox_All.Checked; }
-        }
-
-        public int From
-        {
-            get { return (int)numericUpDown_from.Value; }
-        }
-
-        public int To
-        {
-            get { return (int)numericUpDown_to.Value; }
         }
 
         // milliseconds; negative moves the rows earlier

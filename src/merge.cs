@@ -1,6 +1,6 @@
 namespace DalteNex
 {
-    // Merge Rows asks for the same From and To rows as Copy Rows.
+    // Merge Rows asks for the From and To rows as Copy Rows does.
     public partial class merge : copyrange
     {
         public merge()

@@ -6,13 +6,6 @@ namespace DalteNex.Tests
 {
     public class PlaybackTests
     {
-        static Form1 StartWithFourRows()
-        {
-            var form = Ui.Start();
-            Ui.Call(form, "opensubtitle", Ui.TempFile("four.srt", Ui.FourRows));
-            return form;
-        }
-
         static AxWMPLib.AxWindowsMediaPlayer Player(Form1 form)
         {
             return Ui.Get<AxWMPLib.AxWindowsMediaPlayer>(form, "axWindowsMediaPlayer1");
@@ -28,7 +21,7 @@ namespace DalteNex.Tests
         {
             Ui.Run(() =>
             {
-                var form = StartWithFourRows();
+                var form = Ui.StartWithFourRows();
                 var player = Player(form);
                 var label = Ui.Get<Label>(form, "lblSubtitle");
                 player.Ctlcontrols.currentPosition = 3.2;
@@ -60,7 +53,7 @@ namespace DalteNex.Tests
         {
             Ui.Run(() =>
             {
-                var form = StartWithFourRows();
+                var form = Ui.StartWithFourRows();
                 var player = Player(form);
                 player.Ctlcontrols.play();
                 Ui.Pump();

@@ -5,18 +5,6 @@ namespace DalteNex.Tests
 {
     public class RowEditingTests
     {
-        static Form1 StartWithFourRows()
-        {
-            var form = Ui.Start();
-            Ui.Call(form, "opensubtitle", Ui.TempFile("four.srt", Ui.FourRows));
-            return form;
-        }
-
-        static void SelectRow(Form1 form, int row)
-        {
-            Ui.Call(form, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(0, row));
-        }
-
         // The player paused at a position, as a person leaves it after a click.
         static AxWMPLib.AxWindowsMediaPlayer PauseAt(Form1 form, double seconds)
         {
@@ -57,8 +45,8 @@ namespace DalteNex.Tests
         {
             Ui.Run(() =>
             {
-                var form = StartWithFourRows();
-                SelectRow(form, 1);
+                var form = Ui.StartWithFourRows();
+                Ui.SelectRow(form, 1);
                 PauseAt(form, 3.5);
                 Press(form, "btneditStart");
                 PauseAt(form, 4.75);
@@ -76,8 +64,8 @@ namespace DalteNex.Tests
         {
             Ui.Run(() =>
             {
-                var form = StartWithFourRows();
-                SelectRow(form, 2);
+                var form = Ui.StartWithFourRows();
+                Ui.SelectRow(form, 2);
                 Press(form, "btnPreStart", 6);
                 Press(form, "btnNextEnd", 6);
                 Assert.Equal(new[] {
@@ -86,7 +74,7 @@ namespace DalteNex.Tests
                     "3 00:00:03,800 00:00:07,200 Third",
                     "4 00:00:07,210 00:00:08,000 Fourth" }, Ui.Rows(form));
 
-                SelectRow(form, 0);
+                Ui.SelectRow(form, 0);
                 Press(form, "btnNextStart", 6);
                 Assert.Equal("1 00:00:02,200 00:00:02,200 First", Ui.Rows(form)[0]);
                 Press(form, "btnPreEnd", 2);
@@ -99,10 +87,10 @@ namespace DalteNex.Tests
         {
             Ui.Run(() =>
             {
-                var form = StartWithFourRows();
-                SelectRow(form, 2);
+                var form = Ui.StartWithFourRows();
+                Ui.SelectRow(form, 2);
                 Clipboard.SetText("Here");
-                Ui.Get<ToolStripMenuItem>(form, "addRowHereToolStripMenuItem").PerformClick();
+                Ui.Menu(form, "addRowHereToolStripMenuItem");
                 Assert.Equal(new[] {
                     "1 00:00:01,000 00:00:02,000 First",
                     "2 00:00:03,000 00:00:04,000 Second row|of two lines",
@@ -117,9 +105,9 @@ namespace DalteNex.Tests
         {
             Ui.Run(() =>
             {
-                var form = StartWithFourRows();
-                SelectRow(form, 1);
-                Ui.Get<ToolStripMenuItem>(form, "deleteThisRowToolStripMenuItem").PerformClick();
+                var form = Ui.StartWithFourRows();
+                Ui.SelectRow(form, 1);
+                Ui.Menu(form, "deleteThisRowToolStripMenuItem");
                 Assert.Equal(new[] {
                     "1 00:00:01,000 00:00:02,000 First",
                     "2 00:00:05,000 00:00:06,000 Third",
@@ -132,10 +120,10 @@ namespace DalteNex.Tests
         {
             Ui.Run(() =>
             {
-                var form = StartWithFourRows();
-                SelectRow(form, 1);
+                var form = Ui.StartWithFourRows();
+                Ui.SelectRow(form, 1);
                 Ui.Answer(Ui.Press("Yes"));
-                Ui.Get<ToolStripMenuItem>(form, "splitThisRowToolStripMenuItem").PerformClick();
+                Ui.Menu(form, "splitThisRowToolStripMenuItem");
                 Assert.Equal(new[] {
                     "1 00:00:01,000 00:00:02,000 First",
                     "2 00:00:03,000 00:00:04,000 Second row",
@@ -150,15 +138,15 @@ namespace DalteNex.Tests
         {
             Ui.Run(() =>
             {
-                var form = StartWithFourRows();
+                var form = Ui.StartWithFourRows();
                 var undo = Ui.Get<ToolStripMenuItem>(form, "undoToolStripMenuItem");
                 var redo = Ui.Get<ToolStripMenuItem>(form, "redoToolStripMenuItem");
                 var grid = Ui.Get<DataGridView>(form, "dataGridView1");
-                Ui.Get<ToolStripMenuItem>(form, "backupToolStripMenuItem").PerformClick();
+                Ui.Menu(form, "backupToolStripMenuItem");
                 Assert.True(undo.Enabled);
-                SelectRow(form, 0);
-                Ui.Get<ToolStripMenuItem>(form, "deleteThisRowToolStripMenuItem").PerformClick();
-                Ui.Get<ToolStripMenuItem>(form, "backupToolStripMenuItem").PerformClick();
+                Ui.SelectRow(form, 0);
+                Ui.Menu(form, "deleteThisRowToolStripMenuItem");
+                Ui.Menu(form, "backupToolStripMenuItem");
 
                 undo.PerformClick();
                 Assert.Equal(4, Ui.Rows(form).Length);

@@ -6,26 +6,14 @@ namespace DalteNex.Tests
 {
     public class SmallFormsTests
     {
-        static Form1 StartWithFourRows()
-        {
-            var form = Ui.Start();
-            Ui.Call(form, "opensubtitle", Ui.TempFile("four.srt", Ui.FourRows));
-            return form;
-        }
-
-        static void Click(Form1 form, string item)
-        {
-            Ui.Get<ToolStripMenuItem>(form, item).PerformClick();
-        }
-
         [Fact]
         public void DelayAllRowsMovesEveryStartAndEnd()
         {
             Ui.Run(() =>
             {
-                var form = StartWithFourRows();
+                var form = Ui.StartWithFourRows();
                 Ui.Answer(Ui.Fill("checkBox_All", true, "numericUpDown_delay", 1000));
-                Click(form, "delayToolStripMenuItem");
+                Ui.Menu(form, "delayToolStripMenuItem");
                 Assert.Equal(new[] {
                     "1 00:00:02,000 00:00:03,000 First",
                     "2 00:00:04,000 00:00:05,000 Second row|of two lines",
@@ -39,9 +27,9 @@ namespace DalteNex.Tests
         {
             Ui.Run(() =>
             {
-                var form = StartWithFourRows();
+                var form = Ui.StartWithFourRows();
                 Ui.Answer(Ui.Fill("checkBox_All", false, "numericUpDown_from", 2, "numericUpDown_to", 3, "numericUpDown_delay", -500));
-                Click(form, "delayToolStripMenuItem");
+                Ui.Menu(form, "delayToolStripMenuItem");
                 Assert.Equal(new[] {
                     "1 00:00:01,000 00:00:02,000 First",
                     "2 00:00:02,500 00:00:03,500 Second row|of two lines",
@@ -50,7 +38,7 @@ namespace DalteNex.Tests
 
                 Ui.Answer(Ui.Fill("checkBox_All", false, "numericUpDown_from", 1, "numericUpDown_to", 1, "numericUpDown_delay", -1000));
                 Ui.Answer(Ui.Press("OK"));
-                Click(form, "delayToolStripMenuItem");
+                Ui.Menu(form, "delayToolStripMenuItem");
                 Assert.Equal("Negetive time in 1row", Ui.Messages.Last());
                 Assert.Equal("1 00:00:01,000 00:00:02,000 First", Ui.Rows(form)[0]);
             });
@@ -61,10 +49,10 @@ namespace DalteNex.Tests
         {
             Ui.Run(() =>
             {
-                var form = StartWithFourRows();
-                Ui.Call(form, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(0, 3));
+                var form = Ui.StartWithFourRows();
+                Ui.SelectRow(form, 3);
                 Ui.Answer(Ui.Fill("numericUpDown_from", 2, "numericUpDown_to", 3));
-                Click(form, "mergeRowsToolStripMenuItem");
+                Ui.Menu(form, "mergeRowsToolStripMenuItem");
                 Assert.Equal(new[] {
                     "1 00:00:01,000 00:00:02,000 First",
                     "2 00:00:03,000 00:00:06,000 Second row|of two lines|Third",
@@ -77,14 +65,14 @@ namespace DalteNex.Tests
         {
             Ui.Run(() =>
             {
-                var form = StartWithFourRows();
+                var form = Ui.StartWithFourRows();
                 Ui.Answer(Ui.Fill("numericUpDown_from", 1, "numericUpDown_to", 2));
-                Click(form, "copyRowsToolStripMenuItem");
+                Ui.Menu(form, "copyRowsToolStripMenuItem");
                 Assert.True(Ui.Get<ToolStripMenuItem>(form, "pasteRowsToolStripMenuItem").Enabled);
 
-                Ui.Call(form, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(0, 2));
+                Ui.SelectRow(form, 2);
                 Ui.Answer(Ui.Press("OK"));
-                Click(form, "pasteRowsToolStripMenuItem");
+                Ui.Menu(form, "pasteRowsToolStripMenuItem");
                 Assert.Equal(new[] {
                     "00:00:01,000 00:00:02,000 First",
                     "00:00:03,000 00:00:04,000 Second row|of two lines",
@@ -103,7 +91,7 @@ namespace DalteNex.Tests
             {
                 var form = Ui.Start();
                 Ui.Answer(Ui.Press("OK"));
-                Click(form, "aboutToolStripMenuItem");
+                Ui.Menu(form, "aboutToolStripMenuItem");
                 Assert.Equal("About Renvato Subtitle Maker", Ui.Messages.Last());
             });
         }

@@ -26,7 +26,7 @@ namespace DalteNex.Tests
             {
                 var form = Ui.Start();
                 Ui.Answer(Ui.ChooseFile(Ui.TempFile("four.srt", Ui.FourRows)));
-                Ui.Get<ToolStripMenuItem>(form, "openSubtitleToolStripMenuItem").PerformClick();
+                Ui.Menu(form, "openSubtitleToolStripMenuItem");
 
                 Assert.Equal(FourRows, Ui.Rows(form));
                 Assert.Equal(0, Ui.Get<DataGridView>(form, "dataGridView1").CurrentCell.RowIndex);
@@ -60,7 +60,7 @@ namespace DalteNex.Tests
             {
                 var form = Ui.Start();
                 Ui.Answer(Ui.ChooseFile(Ui.TempFile("four.srt", Ui.FourRows)));
-                Ui.Get<ToolStripMenuItem>(form, "openSubtitleToolStripMenuItem").PerformClick();
+                Ui.Menu(form, "openSubtitleToolStripMenuItem");
 
                 string offered = null, saved = Path.Combine(Path.GetTempPath(), "renvato-tests", Guid.NewGuid() + ".srt");
                 Ui.Answer(Ui.Press("OK"));
@@ -69,14 +69,14 @@ namespace DalteNex.Tests
                     offered = Ui.Get<SaveFileDialog>(form, "saveSubtitleDialog").FileName;
                     Ui.ChooseFile(saved)(dialog);
                 });
-                Ui.Get<ToolStripMenuItem>(form, "saveSubtileToolStripMenuItem").PerformClick();
+                Ui.Menu(form, "saveSubtileToolStripMenuItem");
 
                 Assert.Equal("NO Error Found.", Ui.Messages[2]);
                 Assert.Equal(Path.Combine(Path.GetTempPath(), "renvato-tests", "video"), offered);
                 Assert.Equal(Ui.FourRows.Replace("\n", Environment.NewLine) + Environment.NewLine, File.ReadAllText(saved));
 
                 Ui.Answer(Ui.ChooseFile(saved));
-                Ui.Get<ToolStripMenuItem>(form, "openSubtitleToolStripMenuItem").PerformClick();
+                Ui.Menu(form, "openSubtitleToolStripMenuItem");
                 Assert.Equal(FourRows, Ui.Rows(form));
             });
         }
@@ -86,8 +86,7 @@ namespace DalteNex.Tests
         {
             Ui.Run(() =>
             {
-                var form = Ui.Start();
-                Ui.Call(form, "opensubtitle", Ui.TempFile("four.srt", Ui.FourRows));
+                var form = Ui.StartWithFourRows();
                 var newSubtitle = Ui.Get<ToolStripMenuItem>(form, "newSubtitleToolStripMenuItem");
 
                 Ui.Answer(Ui.Press("No"));
@@ -102,7 +101,7 @@ namespace DalteNex.Tests
                 Assert.Equal("", Ui.Get<Label>(form, "lblSubtitle").Text);
 
                 Ui.Answer(Ui.Press("OK"));
-                Ui.Get<ToolStripMenuItem>(form, "saveSubtileToolStripMenuItem").PerformClick();
+                Ui.Menu(form, "saveSubtileToolStripMenuItem");
                 Assert.Equal("Nothing to save", Ui.Messages.Last());
             });
         }
@@ -115,7 +114,7 @@ namespace DalteNex.Tests
                 var form = Ui.Start();
                 var texts = Ui.Get<System.Data.DataTable>(form, "tabletxt");
                 Ui.Answer(Ui.ChooseFile(Ui.TempFile("lines.txt", "  one  \n\n two\n   \nthree\n")));
-                Ui.Get<ToolStripMenuItem>(form, "textFileToolStripMenuItem").PerformClick();
+                Ui.Menu(form, "textFileToolStripMenuItem");
                 Assert.Equal(new[] { "one", "two", "three" }, Ui.Column(texts, 0));
 
                 var grid = Ui.Get<DataGridView>(form, "dataGridView2");
@@ -133,9 +132,8 @@ namespace DalteNex.Tests
         {
             Ui.Run(() =>
             {
-                var form = Ui.Start();
-                Ui.Call(form, "opensubtitle", Ui.TempFile("four.srt", Ui.FourRows));
-                Ui.Call(form, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(0, 1));
+                var form = Ui.StartWithFourRows();
+                Ui.SelectRow(form, 1);
                 Ui.Get<TextBox>(form, "txtStart").Text = "00:00:03,100";
                 Ui.Get<TextBox>(form, "txtEnd").Text = "00:00:04,200";
                 Ui.Get<TextBox>(form, "txtSubtitle").Text = "Changed ";
@@ -154,17 +152,16 @@ namespace DalteNex.Tests
         {
             Ui.Run(() =>
             {
-                var form = Ui.Start();
-                Ui.Call(form, "opensubtitle", Ui.TempFile("four.srt", Ui.FourRows));
+                var form = Ui.StartWithFourRows();
                 var check = Ui.Get<ToolStripMenuItem>(form, "checkForErrorToolStripMenuItem");
                 Ui.Answer(Ui.Press("OK"));
                 check.PerformClick();
                 Assert.Equal("NO Error Found.", Ui.Messages.Last());
 
-                Ui.Call(form, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(0, 2));
+                Ui.SelectRow(form, 2);
                 Ui.Get<TextBox>(form, "txtStart").Text = start;
                 Ui.Get<TextBox>(form, "txtEnd").Text = end;
-                Ui.Call(form, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+                Ui.SelectRow(form, 0);
                 Ui.Answer(Ui.Press("OK"));
                 check.PerformClick();
                 Assert.Equal(message, Ui.Messages.Last());

@@ -146,6 +146,24 @@ namespace DalteNex.Tests
             return form;
         }
 
+        public static Form1 StartWithFourRows()
+        {
+            var form = Start();
+            Call(form, "opensubtitle", TempFile("four.srt", FourRows));
+            return form;
+        }
+
+        // A click on a row of the subtitle grid.
+        public static void SelectRow(Form1 form, int row)
+        {
+            Call(form, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(0, row));
+        }
+
+        public static void Menu(Form1 form, string item)
+        {
+            Get<ToolStripMenuItem>(form, item).PerformClick();
+        }
+
         public static string TempFile(string name, string text)
         {
             string path = Path.Combine(Path.GetTempPath(), "renvato-tests", name);
