@@ -29,9 +29,9 @@ namespace DalteNex.Tests
                 Assert.Equal("Second row\nof two lines".Replace("\n", System.Environment.NewLine), label.Text);
                 Assert.Equal(1, CurrentRow(form, "dataGridView1"));
 
-                player.Ctlcontrols.currentPosition = 4.5;
+                player.Ctlcontrols.currentPosition = 4.9;
                 player.Ctlcontrols.play();
-                Ui.Pump(700);
+                Ui.Pump(300);
                 Assert.True(Ui.Get<Timer>(form, "timer1").Enabled);
                 Assert.Equal("Third", label.Text);
                 Assert.Equal(2, CurrentRow(form, "dataGridView1"));
