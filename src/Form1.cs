@@ -34,6 +34,7 @@ namespace DalteNex
         public Form1()
         {
             InitializeComponent();
+            dataGridView1.CellDoubleClick += dataGridView1_CellContentDoubleClick; // Mono raises CellDoubleClick, never CellContentDoubleClick
             table = initializeDataTable();
             initializeDataTable2();
 
@@ -643,7 +644,8 @@ namespace DalteNex
         {
             int i;
             // Mono keeps the old row selected beside the new one though MultiSelect is off, and raises
-            // SelectionChanged with no cell selected while it moves the current cell, and before a row is removed
+            // SelectionChanged with no cell selected while it moves the current cell, and before a row is removed,
+            // and with a cell of the old row but no row selected on a click on a row header
             i = dataGridView1.SelectedCells.Count > 0 ? dataGridView1.SelectedCells[0].RowIndex : -1;
             int last = i == -1 ? -1 : dataGridView1.SelectedCells[dataGridView1.SelectedCells.Count - 1].RowIndex;
             if (i != last)
@@ -651,7 +653,8 @@ namespace DalteNex
                 dataGridView1.CurrentCell = dataGridView1.Rows[i == dataGridView1.CurrentCell.RowIndex ? last : i].Cells[0];
                 return;
             }
-            if ((i == -1 && dataGridView1.CurrentCell != null) || dataGridView1.Rows.Count != table.DefaultView.Count)
+            if ((i == -1 && dataGridView1.CurrentCell != null) || (i != -1 && dataGridView1.SelectedRows.Count == 0)
+                || dataGridView1.Rows.Count != table.DefaultView.Count)
                 return;
             if (table.Rows.Count > 0)
             {
@@ -728,6 +731,7 @@ namespace DalteNex
             {
                 table.Rows[i][0] = i;
             }
+            dataGridView1_SelectionChanged(sender, e); // Mono raises SelectionChanged only before the row is removed
         }
         private void removeRow(int rowindex)
         {

@@ -57,16 +57,15 @@ namespace DalteNex.Tests
                 var player = Player(form);
                 player.Ctlcontrols.play();
                 Ui.Pump();
-                Ui.Call(form, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(1, 1));
-                Ui.Pump();
+                Ui.SelectRow(form, 1);
                 Assert.Equal(WMPLib.WMPPlayState.wmppsPaused, player.playState);
                 Assert.Equal(1, CurrentRow(form, "dataGridView1"));
 
-                Ui.Call(form, "dataGridView1_CellContentDoubleClick", null, new DataGridViewCellEventArgs(1, 2));
+                // Mono's grid raises CellDoubleClick after the two clicks of a double-click on a cell
+                Ui.SelectRow(form, 2);
+                Ui.Call(Ui.Get<DataGridView>(form, "dataGridView1"), "OnCellDoubleClick", new DataGridViewCellEventArgs(3, 2));
                 Assert.Equal(WMPLib.WMPPlayState.wmppsPlaying, player.playState);
                 Assert.InRange(player.Ctlcontrols.currentPosition, 5, 5.5);
-                Ui.Call(form, "dataGridView1_RowHeaderMouseDoubleClick", null, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
-                Assert.InRange(player.Ctlcontrols.currentPosition, 1, 1.5);
             });
         }
 

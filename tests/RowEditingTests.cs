@@ -112,6 +112,9 @@ namespace DalteNex.Tests
                     "1 00:00:01,000 00:00:02,000 First",
                     "2 00:00:05,000 00:00:06,000 Third",
                     "3 00:00:07,000 00:00:08,000 Fourth" }, Ui.Rows(form));
+                Assert.Equal("00:00:05,000", Ui.Get<TextBox>(form, "txtStart").Text);
+                Assert.Equal("00:00:06,000", Ui.Get<TextBox>(form, "txtEnd").Text);
+                Assert.Equal("Third", Ui.Get<TextBox>(form, "txtSubtitle").Text);
             });
         }
 

@@ -142,6 +142,24 @@ namespace DalteNex.Tests
             });
         }
 
+        [Fact]
+        public void AClickOnARowHeaderSelectsTheRowAndFillsTheBoxes()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.StartWithFourRows();
+                var grid = Ui.Get<DataGridView>(form, "dataGridView1");
+                var row = grid.GetRowDisplayRectangle(1, false);
+                Ui.Click(grid, grid.RowHeadersWidth / 2, row.Y + row.Height / 2);
+
+                Assert.Equal(new[] { 1 }, grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
+                Assert.Equal("00:00:03,000", Ui.Get<TextBox>(form, "txtStart").Text);
+                Assert.Equal("00:00:04,000", Ui.Get<TextBox>(form, "txtEnd").Text);
+                Assert.Equal("Second row\nof two lines".Replace("\n", Environment.NewLine), Ui.Get<TextBox>(form, "txtSubtitle").Text);
+                Assert.Equal(FourRows, Ui.Rows(form));
+            });
+        }
+
         [Theory]
         [InlineData("00:00:05,000", "00:00:05,000", "Start time is same as End Time in row3")]
         [InlineData("00:00:05,000", "00:00:04,500", "Start time is greater than End Time in row3")]

@@ -156,7 +156,18 @@ namespace DalteNex.Tests
         // A click on a row of the subtitle grid.
         public static void SelectRow(Form1 form, int row)
         {
-            Call(form, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(0, row));
+            var grid = Get<DataGridView>(form, "dataGridView1");
+            var cell = grid.GetCellDisplayRectangle(1, row, false);
+            Click(grid, cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+        }
+
+        // A mouse click at a point of a grid, through the grid's own mouse handling.
+        public static void Click(DataGridView grid, int x, int y)
+        {
+            var e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+            Call(grid, "OnMouseDown", e);
+            Call(grid, "OnMouseUp", e);
+            Pump();
         }
 
         public static void Menu(Form1 form, string item)
