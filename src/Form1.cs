@@ -34,7 +34,14 @@ namespace DalteNex
         public Form1()
         {
             InitializeComponent();
-            dataGridView1.CellDoubleClick += dataGridView1_CellContentDoubleClick; // Mono raises CellDoubleClick, never CellContentDoubleClick
+            // Mono raises CellDoubleClick, never CellContentDoubleClick, and over a row header MouseDoubleClick only
+            dataGridView1.CellDoubleClick += dataGridView1_CellContentDoubleClick;
+            dataGridView1.MouseDoubleClick += delegate (object sender, MouseEventArgs e)
+            {
+                DataGridView.HitTestInfo hit = dataGridView1.HitTest(e.X, e.Y);
+                if (hit.Type == DataGridViewHitTestType.RowHeader)
+                    dataGridView1_RowHeaderMouseDoubleClick(sender, new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y, e));
+            };
             table = initializeDataTable();
             initializeDataTable2();
 
@@ -722,6 +729,8 @@ namespace DalteNex
         private void dataGridView1_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
             int i;
+            if (dataGridView1.Rows.Count != table.DefaultView.Count)
+                return; // Mono removes all its rows to fill them anew, as after a sort
 
             if (table.Rows.Count == 1)
             {

@@ -62,10 +62,16 @@ namespace DalteNex.Tests
                 Assert.Equal(1, CurrentRow(form, "dataGridView1"));
 
                 // Mono's grid raises CellDoubleClick after the two clicks of a double-click on a cell
+                var grid = Ui.Get<DataGridView>(form, "dataGridView1");
                 Ui.SelectRow(form, 2);
-                Ui.Call(Ui.Get<DataGridView>(form, "dataGridView1"), "OnCellDoubleClick", new DataGridViewCellEventArgs(3, 2));
+                Ui.Call(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(3, 2));
                 Assert.Equal(WMPLib.WMPPlayState.wmppsPlaying, player.playState);
                 Assert.InRange(player.Ctlcontrols.currentPosition, 5, 5.5);
+
+                // and MouseDoubleClick only, over a row header
+                var row = grid.GetRowDisplayRectangle(0, false);
+                Ui.Call(grid, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, grid.RowHeadersWidth / 2, row.Y + row.Height / 2, 0));
+                Assert.InRange(player.Ctlcontrols.currentPosition, 1, 1.5);
             });
         }
 

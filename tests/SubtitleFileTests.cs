@@ -157,6 +157,12 @@ namespace DalteNex.Tests
                 Assert.Equal("00:00:04,000", Ui.Get<TextBox>(form, "txtEnd").Text);
                 Assert.Equal("Second row\nof two lines".Replace("\n", Environment.NewLine), Ui.Get<TextBox>(form, "txtSubtitle").Text);
                 Assert.Equal(FourRows, Ui.Rows(form));
+
+                // a click on a column header sorts the grid, which Mono fills anew
+                var header = grid.GetCellDisplayRectangle(1, -1, false);
+                Ui.Call(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, header.X + header.Width / 2, header.Y + header.Height / 2, 0));
+                Assert.Equal(SortOrder.Ascending, grid.SortOrder);
+                Assert.Equal(FourRows, Ui.Rows(form));
             });
         }
 
