@@ -143,7 +143,7 @@ namespace DalteNex.Tests
         }
 
         [Fact]
-        public void AClickOnARowHeaderSelectsTheRowAndFillsTheBoxes()
+        public void AClickOnARowHeaderSelectsTheRowAndOneOnAColumnHeaderKeepsTheNumbers()
         {
             Ui.Run(() =>
             {
