@@ -630,6 +630,8 @@ namespace DalteNex
         #endregion
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return; // a click on a column header
             if (e.RowIndex < table.Rows.Count - 1)
             {
                 axWindowsMediaPlayer1.Ctlcontrols.pause();
@@ -717,6 +719,8 @@ namespace DalteNex
         }
         private void dataGridView1_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return; // a double-click on a column header
             playthisrow(e.RowIndex);
         }
         private void playthisrow(int rowindex)
@@ -732,7 +736,7 @@ namespace DalteNex
             if (dataGridView1.Rows.Count != table.DefaultView.Count)
                 return; // Mono removes all its rows to fill them anew, as after a sort
 
-            if (table.Rows.Count == 1)
+            if (table.Rows.Count == 1 && dataGridView1.Rows.Count == 0) // only when the grid has no row left
             {
                 table.Clear();
             }
@@ -1346,7 +1350,7 @@ namespace DalteNex
                     }
                     else if (i > 0 && i < table.Rows.Count)
                         i--;
-                    TimeSpan original = converttotimespan(table.Rows[i][2].ToString());
+                    TimeSpan original = at_start ? TimeSpan.Zero : converttotimespan(table.Rows[i][2].ToString());
                     TimeSpan diff = original.Subtract(converttotimespan(temp.Rows[0][1].ToString()));
                     TimeSpan ms = new TimeSpan(0, 0, 0, 0, 10);
                     diff = diff.Add(ms);

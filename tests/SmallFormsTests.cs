@@ -81,6 +81,16 @@ namespace DalteNex.Tests
                     "00:00:05,000 00:00:06,000 Third",
                     "00:00:07,000 00:00:08,000 Fourth" }, Ui.Rows(form).Select(r => r.Substring(r.IndexOf(' ') + 1)));
                 Assert.Equal("Start time in row 5is Lesser than End Time in row 4", Ui.Messages.Last());
+
+                // at the start, the rows are timed from the video's start
+                Ui.SelectRow(form, 0);
+                Ui.Answer(Ui.Press("Yes"));
+                Ui.Answer(Ui.Press("OK"));
+                Ui.Menu(form, "pasteRowsToolStripMenuItem");
+                Assert.Equal(new[] {
+                    "00:00:00,010 00:00:01,010 First",
+                    "00:00:02,010 00:00:03,010 Second row|of two lines",
+                    "00:00:01,000 00:00:02,000 First" }, Ui.Rows(form).Take(3).Select(r => r.Substring(r.IndexOf(' ') + 1)));
             });
         }
 
