@@ -42,6 +42,11 @@ namespace DalteNex
                 if (hit.Type == DataGridViewHitTestType.RowHeader)
                     dataGridView1_RowHeaderMouseDoubleClick(sender, new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y, e));
             };
+            // the grid keeps the table's order, as the handlers find a row of the table by its row in the grid
+            dataGridView1.ColumnAdded += delegate (object sender, DataGridViewColumnEventArgs e)
+            {
+                e.Column.SortMode = DataGridViewColumnSortMode.NotSortable;
+            };
             table = initializeDataTable();
             initializeDataTable2();
 
@@ -734,7 +739,7 @@ namespace DalteNex
         {
             int i;
             if (dataGridView1.Rows.Count != table.DefaultView.Count)
-                return; // Mono removes all its rows to fill them anew, as after a sort
+                return; // Mono removes all its rows to fill them anew, as when the grid is bound again
 
             if (table.Rows.Count == 1 && dataGridView1.Rows.Count == 0) // only when the grid has no row left
             {

@@ -143,7 +143,7 @@ namespace DalteNex.Tests
         }
 
         [Fact]
-        public void AClickOnARowHeaderSelectsTheRowAndOneOnAColumnHeaderKeepsTheNumbers()
+        public void AClickOnARowHeaderSelectsTheRowAndOneOnAColumnHeaderKeepsTheOrder()
         {
             Ui.Run(() =>
             {
@@ -158,11 +158,15 @@ namespace DalteNex.Tests
                 Assert.Equal("Second row\nof two lines".Replace("\n", Environment.NewLine), Ui.Get<TextBox>(form, "txtSubtitle").Text);
                 Assert.Equal(FourRows, Ui.Rows(form));
 
-                // a click on a column header sorts the grid, which Mono fills anew
+                // clicks on a column header leave the rows in the table's order, so the row selected is the one deleted
                 var header = grid.GetCellDisplayRectangle(1, -1, false);
-                Ui.Call(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, header.X + header.Width / 2, header.Y + header.Height / 2, 0));
-                Assert.Equal(SortOrder.Ascending, grid.SortOrder);
+                for (int click = 0; click < 2; click++)
+                    Ui.Call(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, header.X + header.Width / 2, header.Y + header.Height / 2, 0));
                 Assert.Equal(FourRows, Ui.Rows(form));
+                Ui.SelectRow(form, 3);
+                Assert.Equal("Fourth", Ui.Get<TextBox>(form, "txtSubtitle").Text);
+                Ui.Menu(form, "deleteThisRowToolStripMenuItem");
+                Assert.Equal(FourRows.Take(3), Ui.Rows(form));
             });
         }
 
