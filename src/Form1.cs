@@ -1252,7 +1252,7 @@ namespace DalteNex
         }
         private void importtextFile(string filepath)
         {
-            if (tabletxt.Rows.Count > 1) { tabletxt.Clear(); }
+            if (tabletxt.Rows.Count > 0) { tabletxt.Clear(); }
             StreamReader  str = null;
             try
             {

@@ -120,6 +120,10 @@ namespace DalteNex.Tests
                 var grid = Ui.Get<DataGridView>(form, "dataGridView2");
                 Ui.Call(form, "dataGridView2_DragDrop", grid, Drop(Ui.TempFile("other.txt", "four\nfive")));
                 Assert.Equal(new[] { "four", "five" }, Ui.Column(texts, 0));
+                // a text of one line is replaced as well
+                Ui.Call(form, "dataGridView2_DragDrop", grid, Drop(Ui.TempFile("one.txt", "six")));
+                Ui.Call(form, "dataGridView2_DragDrop", grid, Drop(Ui.TempFile("other.txt", "four\nfive")));
+                Assert.Equal(new[] { "four", "five" }, Ui.Column(texts, 0));
 
                 Ui.Answer(Ui.Press("OK"));
                 Ui.Call(form, "dataGridView2_DragDrop", grid, Drop(Ui.TempFile("four.srt", Ui.FourRows)));
