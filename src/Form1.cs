@@ -581,7 +581,9 @@ namespace DalteNex
                             }
                             if (SR_Number_Time_Text == 2)
                             {
-                                line = str.ReadLine().Trim();
+                                do
+                                    line = str.ReadLine().Trim(); // past each empty line between two rows
+                                while (line == "");
                                 try
                                 {
                                     Convert.ToInt32(line);

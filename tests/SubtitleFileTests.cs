@@ -33,6 +33,10 @@ namespace DalteNex.Tests
                 Assert.Equal("00:00:01,000", Ui.Get<TextBox>(form, "txtStart").Text);
                 Assert.Equal("00:00:02,000", Ui.Get<TextBox>(form, "txtEnd").Text);
                 Assert.Equal("First", Ui.Get<TextBox>(form, "txtSubtitle").Text);
+
+                // rows parted by more than one empty line
+                Ui.Call(form, "opensubtitle", Ui.TempFile("spaced.srt", Ui.FourRows.Replace("\n\n", "\n\n\n")));
+                Assert.Equal(FourRows, Ui.Rows(form));
             });
         }
 
