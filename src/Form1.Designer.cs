@@ -61,7 +61,7 @@ namespace DalteNex
             this.backupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.copyRowsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pasteRowsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.sdubtileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.subtitleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.checkForErrorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addRowHereToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.delayToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -279,7 +279,7 @@ namespace DalteNex
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
             this.editToolStripMenuItem,
-            this.sdubtileToolStripMenuItem,
+            this.subtitleToolStripMenuItem,
             this.helpToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -408,18 +408,18 @@ namespace DalteNex
             this.pasteRowsToolStripMenuItem.Text = "Paste Rows";
             this.pasteRowsToolStripMenuItem.Click += new System.EventHandler(this.pasteRowsToolStripMenuItem_Click);
             // 
-            // sdubtileToolStripMenuItem
+            // subtitleToolStripMenuItem
             // 
-            this.sdubtileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.subtitleToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.checkForErrorToolStripMenuItem,
             this.addRowHereToolStripMenuItem,
             this.delayToolStripMenuItem,
             this.deleteThisRowToolStripMenuItem,
             this.splitThisRowToolStripMenuItem,
             this.mergeRowsToolStripMenuItem});
-            this.sdubtileToolStripMenuItem.Name = "sdubtileToolStripMenuItem";
-            this.sdubtileToolStripMenuItem.Size = new System.Drawing.Size(59, 20);
-            this.sdubtileToolStripMenuItem.Text = "Subtitle";
+            this.subtitleToolStripMenuItem.Name = "subtitleToolStripMenuItem";
+            this.subtitleToolStripMenuItem.Size = new System.Drawing.Size(59, 20);
+            this.subtitleToolStripMenuItem.Text = "Subtitle";
             // 
             // checkForErrorToolStripMenuItem
             // 
@@ -662,7 +662,7 @@ namespace DalteNex
         private System.Windows.Forms.ToolStripMenuItem openSubtitleToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem saveSubtileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem sdubtileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem subtitleToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem checkForErrorToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tipsToolStripMenuItem;
