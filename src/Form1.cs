@@ -27,7 +27,7 @@ namespace DalteNex
         int backupcounter = 0;
 
         bool IsFullScreen = false;
-        bool WasFullScreen = true;
+        bool WasMaximized = true;
 
         #endregion
 
@@ -1135,9 +1135,9 @@ namespace DalteNex
                 IsFullScreen = true;
 
                 if (WindowState == FormWindowState.Maximized)
-                    WasFullScreen = true;
+                    WasMaximized = true;
                 else
-                    WasFullScreen = false;
+                    WasMaximized = false;
 
                 this.WindowState = FormWindowState.Maximized;
                 this.FormBorderStyle = FormBorderStyle.None;
@@ -1162,7 +1162,7 @@ namespace DalteNex
                 // Restore form
                 IsFullScreen = false;
 
-                if (WasFullScreen)
+                if (WasMaximized)
                     WindowState = FormWindowState.Maximized;
                 else
                     WindowState = FormWindowState.Normal;
