@@ -19,7 +19,7 @@ namespace DalteNex
         DataTable backuptable3;
         DataTable backuptable4;
         DataTable backuptable5;
-        DataTable temp;
+        DataTable copiedRows;
 
         bool alsoChangeEnd = true;
         bool alsoChangeStart = true;
@@ -1295,9 +1295,9 @@ namespace DalteNex
 
         private void copyRowsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            temp = new DataTable();
-            temp = initializeDataTable();
-            temp.Clear();
+            copiedRows = new DataTable();
+            copiedRows = initializeDataTable();
+            copiedRows.Clear();
             int from, to, i;
             using (copyrange cr = new copyrange())
             {
@@ -1314,12 +1314,12 @@ namespace DalteNex
                         for (i = from; i <= to; i++)
                         {
 
-                            DataRow dr = temp.NewRow();
+                            DataRow dr = copiedRows.NewRow();
                             dr[0] = table.Rows[i][0];
                             dr[1] = table.Rows[i][1];
                             dr[2] = table.Rows[i][2];
                             dr[3] = table.Rows[i][3];
-                            temp.Rows.Add(dr);
+                            copiedRows.Rows.Add(dr);
                         }
                         pasteRowsToolStripMenuItem.Enabled = true;
                     }
@@ -1330,7 +1330,7 @@ namespace DalteNex
         }
         private void pasteRowsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (temp.Rows.Count > 0)
+            if (copiedRows.Rows.Count > 0)
             {
                 if (table.Rows.Count > 0)
                 {
@@ -1358,7 +1358,7 @@ namespace DalteNex
                     else if (i > 0 && i < table.Rows.Count)
                         i--;
                     TimeSpan original = at_start ? TimeSpan.Zero : converttotimespan(table.Rows[i][2].ToString());
-                    TimeSpan diff = original.Subtract(converttotimespan(temp.Rows[0][1].ToString()));
+                    TimeSpan diff = original.Subtract(converttotimespan(copiedRows.Rows[0][1].ToString()));
                     TimeSpan ms = new TimeSpan(0, 0, 0, 0, 10);
                     diff = diff.Add(ms);
                     int srtindex = 1;
@@ -1367,20 +1367,20 @@ namespace DalteNex
                     if (at_end == true)
                         srtindex = srtindex + 1;
 
-                    for (int j = 0; j < temp.Rows.Count; j++)
+                    for (int j = 0; j < copiedRows.Rows.Count; j++)
                     {
                         String newstart, newend;
-                        TimeSpan newtime = converttotimespan(temp.Rows[j][1].ToString());
+                        TimeSpan newtime = converttotimespan(copiedRows.Rows[j][1].ToString());
                         newtime = newtime.Add(diff);
                         newstart = newtime.ToString(@"hh\:mm\:ss\,fff");
-                        newtime = converttotimespan(temp.Rows[j][2].ToString());
+                        newtime = converttotimespan(copiedRows.Rows[j][2].ToString());
                         newtime = newtime.Add(diff);
                         newend = newtime.ToString(@"hh\:mm\:ss\,fff");
                         DataRow drn = table.NewRow();
                         drn[0] = j + i + 2;
                         drn[1] = newstart;
                         drn[2] = newend;
-                        drn[3] = temp.Rows[j][3];
+                        drn[3] = copiedRows.Rows[j][3];
                         table.Rows.InsertAt(drn, j + i + srtindex);
                     }
                     if (checkforerror())
