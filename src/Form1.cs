@@ -428,8 +428,7 @@ namespace DalteNex
                     saveSubtitleDialog.FileName = openVideoDialog.FileName.Substring(0, dot);
                 if (saveSubtitleDialog.ShowDialog() == DialogResult.OK)
                 {
-                    StreamWriter strw = new StreamWriter(saveSubtitleDialog.FileName);
-                    try
+                    using (StreamWriter strw = new StreamWriter(saveSubtitleDialog.FileName))
                     {
                         for (int i = 0; i < table.Rows.Count; i++)
                         {
@@ -443,11 +442,6 @@ namespace DalteNex
                             }
                             strw.WriteLine("");
                         }
-                    }
-                    finally
-                    {
-                        if (strw != null)
-                            strw.Dispose();
                     }
                 }
             }
@@ -921,8 +915,7 @@ namespace DalteNex
             int value = 10;
             int i, from = 0; int to = table.Rows.Count;
             bool All;
-            delay d = new delay();
-            try
+            using (delay d = new delay())
             {
                 if (table.Rows.Count > 0)
                 {
@@ -961,11 +954,6 @@ namespace DalteNex
                 }
                 else
                     MessageBox.Show("No data has been added");
-            }
-            finally
-            {
-                if (d != null)
-                    d.Dispose();
             }
         }
 
