@@ -252,8 +252,7 @@ namespace DalteNex
         }
         private TimeSpan getcurrenttime()
         {
-            TimeSpan ts = convertdoubletotime(axWindowsMediaPlayer1.Ctlcontrols.currentPosition);
-            return ts;
+            return convertdoubletotime(axWindowsMediaPlayer1.Ctlcontrols.currentPosition);
         }
         private TimeSpan convertdoubletotime(double d)
         {
@@ -1138,7 +1137,7 @@ namespace DalteNex
                 this.axWindowsMediaPlayer1.Width = this.Width - 24;
                 this.axWindowsMediaPlayer1.Height = this.Height - 24;
                 this.btn_fullscreen.Location = new System.Drawing.Point(this.Width - 70, this.Height - 55);
-                this.lblSubtitle.Font = new Font("Microsoft Sans Serif", 20.0F, this.lblSubtitle.Font.Style); ;
+                this.lblSubtitle.Font = new Font("Microsoft Sans Serif", 20.0F, this.lblSubtitle.Font.Style);
                 this.lblSubtitle.Location = new System.Drawing.Point(0, axWindowsMediaPlayer1.Height * 8 / 10);
                 this.axWindowsMediaPlayer1.BringToFront();
                 this.lblSubtitle.BringToFront();
@@ -1256,7 +1255,7 @@ namespace DalteNex
             dataGridView2.DataSource = null; // Mono's grid miscounts the rows added to an empty bound table
             using (str)
             {
-                String line = new string("".ToCharArray());
+                String line;
                 try
                 {
                     while ((line = str.ReadLine().Trim()) != null)
@@ -1283,7 +1282,6 @@ namespace DalteNex
 
         private void copyRowsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            copiedRows = new DataTable();
             copiedRows = initializeDataTable();
             copiedRows.Clear();
             int from, to, i;
